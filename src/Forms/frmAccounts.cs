@@ -92,7 +92,7 @@ namespace TeldeLia.Forms
                 // extra parent lookup.
                 if (m.AccountIdBefore2AccountId.HasValue)
                 {
-                    var B = new clsAccount().Load_By_AccountId(CompanyCode: 1,
+                    var B = new clsAccount().Load_By_AccountId(CompanyId: 1,
                         m.AccountIdBefore2AccountId.Value);
                     AccountBeforeName = B.AccountName;
                 }
@@ -199,7 +199,7 @@ namespace TeldeLia.Forms
                         // 3.
                         var Code = 1;
 
-                        var AL = new clsAccount().Load_Last_Before(CompanyCode: 1,
+                        var AL = new clsAccount().Load_Last_Before(CompanyId: 1,
                             ((int)cmbAccountBeforeName.SelectedValue));
 
                         if (AL != null)
@@ -211,15 +211,15 @@ namespace TeldeLia.Forms
 
                         // Nature and posting place are copied from the parent, and the account is
                         // always stored under company 1.
-                        new clsAccount().Create_By(CompanyCode: 1,
-                            AccountIdBefore2AccountId: (int)cmbAccountBeforeName.SelectedValue,
+                        new clsAccount().Create_By(CompanyId: 1,
+                            AccountIdBefore: (int)cmbAccountBeforeName.SelectedValue,
                             AccountCode: Ac_Before.AccountCode + "-" + Code.ToString(),
                             Code: Code,
                             AccountName: txtAccountName.Text,
                             LevelNo: levelNo,
                             NatureAccount: Ac_Before.NatureAccount,
                             PlaceDeportation: Ac_Before.PlaceDeportation,
-                            InsertBy_Date: Session.Get_DateTimeNow());
+                            StartDate: Session.Get_DateTimeNow());
 
                         // Reloading clears the name, the parent and the selection, and re-enables
                         // Add before the message is shown.
@@ -248,7 +248,7 @@ namespace TeldeLia.Forms
                 // until the next selection.
                 id = int.Parse(dgvData.CurrentRow.Cells[AccountId.Name].Value.ToString());
 
-                var A = new clsAccount().Load_By_AccountId(CompanyCode: 1, id);
+                var A = new clsAccount().Load_By_AccountId(CompanyId: 1, id);
 
                 btnAdd.Enabled = false;
 
@@ -377,7 +377,7 @@ namespace TeldeLia.Forms
                 var AccountBeforeName = "";
                 if (m.AccountIdBefore2AccountId.HasValue)
                 {
-                    var B = new clsAccount().Load_By_AccountId(CompanyCode: 1,
+                    var B = new clsAccount().Load_By_AccountId(CompanyId: 1,
                         m.AccountIdBefore2AccountId.Value);
                     AccountBeforeName = B.AccountName;
                 }

@@ -31,7 +31,7 @@ namespace TeldeLia.Data.Services
             }
         }
 
-        public int Create_By(int CompanyId, System.DateTime JournalDate, string Notes, int? DeviceReceiptId)
+        public int Create_By(int CompanyId, System.DateTime JournalDate, string Notes, int? DeviceReceiptId = null)
         {
 
             // Numbers run per company: the first journal gets 0, later ones get the highest number

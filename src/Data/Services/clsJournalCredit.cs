@@ -12,7 +12,7 @@ namespace TeldeLia.Data.Services
             db = new DBContext();
         }
 
-        public void Create_By(int CompanyId, int JournalId, int AccountId, double Value, System.DateTime StartDate, string Word)
+        public void Create_By(int CompanyId, int JournalId, int AccountId, double Value, System.DateTime StartDate, string Word = null)
         {
             int? UserId = null;
             System.DateTime? CreateOn = null;

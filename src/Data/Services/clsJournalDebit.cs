@@ -16,7 +16,7 @@ namespace TeldeLia.Data.Services
         }
 
         #region Create_By
-        public void Create_By(int CompanyId, int JournalId, int AccountId, double Value, DateTime StartDate, string Word)
+        public void Create_By(int CompanyId, int JournalId, int AccountId, double Value, DateTime StartDate, string Word = null)
         {
             int? UserId = null;
             DateTime? CreateOn = null;

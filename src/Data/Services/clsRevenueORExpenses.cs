@@ -22,7 +22,7 @@ namespace TeldeLia.Data.Services
         #endregion
 
         #region Insert
-        public void Insert(int PaymentTypeId, string RevenueORExpensesName , int? AccountId)
+        public void Insert(int PaymentTypeId, string RevenueORExpensesName , int? AccountId = null)
         {
             RevenueORExpens NewRow = new RevenueORExpens()
             {
