@@ -56,11 +56,11 @@ namespace TeldeLia.Forms
             this.Cursor = Cursors.WaitCursor;
             
             progressBar1.Value = 0;
-            // Equals the number of progressBar1.Value += 1 steps below (25). Each increment sits
+            // Equals the number of progressBar1.Value += 1 steps below (26). Each increment sits
             // inside its step's try, so if a step is added without raising Maximum, the Value
             // setter throws ArgumentOutOfRangeException, the empty catch hides it, and that step's
             // SQL never runs.
-            progressBar1.Maximum = 25;
+            progressBar1.Maximum = 26;
             #region clsUserType
             try
             {
@@ -457,6 +457,16 @@ namespace TeldeLia.Forms
                 }
             }
             catch { }
+            try
+            {
+                progressBar1.Value += 1;
+                using (DBContext ctx = new DBContext())
+                {
+                    // The ComputerPC model maps OldEncryption, which the CREATE above lacks.
+                    ctx.Database.ExecuteSqlCommand(@"ALTER TABLE ""ComputerPCs"" ADD COLUMN ""OldEncryption"" TEXT;");
+                }
+            }
+            catch { }
             #endregion
             #region clsCompany
             try
@@ -508,6 +518,85 @@ namespace TeldeLia.Forms
 	""ModifyOn""	TEXT,
 	CONSTRAINT ""PK_Journals"" PRIMARY KEY(""JournalId"" AUTOINCREMENT),
 	CONSTRAINT ""FK_Journals_Companies_CompanyId"" FOREIGN KEY(""CompanyId"") REFERENCES ""Companies""(""CompanyId"") ON DELETE CASCADE
+);");
+                }
+            }
+            catch { }
+            #endregion
+            #region clsJournalDebits
+            try
+            {
+                progressBar1.Value += 1;
+                using (DBContext ctx = new DBContext())
+                {
+                    ctx.Database.ExecuteSqlCommand(@"CREATE TABLE ""JournalDebits"" (
+	""JournalDebitId""	INTEGER NOT NULL,
+	""JournalId""	INTEGER NOT NULL,
+	""AccountId""	INTEGER NOT NULL,
+	""Value""	REAL NOT NULL,
+	""CreateBy""	INTEGER,
+	""CreateOn""	TEXT,
+	""ModifyBy""	INTEGER,
+	""ModifyOn""	TEXT,
+	""Word""	TEXT,
+	CONSTRAINT ""PK_JournalDebits"" PRIMARY KEY(""JournalDebitId"" AUTOINCREMENT),
+	CONSTRAINT ""FK_JournalDebits_Accounts_AccountId"" FOREIGN KEY(""AccountId"") REFERENCES ""Accounts""(""AccountId"") ON DELETE CASCADE,
+	CONSTRAINT ""FK_JournalDebits_Journals_JournalId"" FOREIGN KEY(""JournalId"") REFERENCES ""Journals""(""JournalId"") ON DELETE CASCADE
+);");
+                }
+            }
+            catch { }
+            #endregion
+            #region  clsJournalCredit
+            try
+            {
+                progressBar1.Value += 1;
+                using (DBContext ctx = new DBContext())
+                {
+                    ctx.Database.ExecuteSqlCommand(@"CREATE TABLE ""JournalCredits"" (
+	""JournalCreditId""	INTEGER NOT NULL,
+	""JournalId""	INTEGER NOT NULL,
+	""AccountId""	INTEGER NOT NULL,
+	""Value""	REAL NOT NULL,
+	""CreateBy""	INTEGER,
+	""CreateOn""	TEXT,
+	""ModifyBy""	INTEGER,
+	""ModifyOn""	TEXT,
+	""Word""	TEXT,
+	CONSTRAINT ""PK_JournalCredits"" PRIMARY KEY(""JournalCreditId"" AUTOINCREMENT),
+	CONSTRAINT ""FK_JournalCredits_Accounts_AccountId"" FOREIGN KEY(""AccountId"") REFERENCES ""Accounts""(""AccountId"") ON DELETE CASCADE,
+	CONSTRAINT ""FK_JournalCredits_Journals_JournalId"" FOREIGN KEY(""JournalId"") REFERENCES ""Journals""(""JournalId"") ON DELETE CASCADE
+);");
+                }
+            }
+            catch { }
+            #endregion
+            #region clsAccountBalance
+            try
+            {
+                progressBar1.Value += 1;
+                using (DBContext ctx = new DBContext())
+                {
+                    // When foreign keys are enforced, a journal line referenced here cannot be
+                    // deleted (RESTRICT). Deleting the journal or the account instead removes its
+                    // balance rows (CASCADE).
+                    ctx.Database.ExecuteSqlCommand(@"CREATE TABLE ""AccountBalances"" (
+	""AccountBalanceId""	INTEGER NOT NULL,
+	""AccountId""	INTEGER NOT NULL,
+	""AccountBalanceDate""	TEXT NOT NULL,
+	""Value""	REAL NOT NULL,
+	""JournalId""	INTEGER NOT NULL,
+	""JournalDebitId""	INTEGER,
+	""JournalCreditId""	INTEGER,
+	""CreateBy""	INTEGER,
+	""CreateOn""	TEXT,
+	""ModifyBy""	INTEGER,
+	""ModifyOn""	TEXT,
+	CONSTRAINT ""PK_AccountBalances"" PRIMARY KEY(""AccountBalanceId"" AUTOINCREMENT),
+	CONSTRAINT ""FK_AccountBalances_Accounts_AccountId"" FOREIGN KEY(""AccountId"") REFERENCES ""Accounts""(""AccountId"") ON DELETE CASCADE,
+	CONSTRAINT ""FK_AccountBalances_JournalCredits_JournalCreditId"" FOREIGN KEY(""JournalCreditId"") REFERENCES ""JournalCredits""(""JournalCreditId"") ON DELETE RESTRICT,
+	CONSTRAINT ""FK_AccountBalances_JournalDebits_JournalDebitId"" FOREIGN KEY(""JournalDebitId"") REFERENCES ""JournalDebits""(""JournalDebitId"") ON DELETE RESTRICT,
+	CONSTRAINT ""FK_AccountBalances_Journals_JournalId"" FOREIGN KEY(""JournalId"") REFERENCES ""Journals""(""JournalId"") ON DELETE CASCADE
 );");
                 }
             }
@@ -701,86 +790,6 @@ namespace TeldeLia.Forms
             }
             #endregion
 
-
-            #region clsJournalDebits
-            try
-            {
-                progressBar1.Value += 1;
-                using (DBContext ctx = new DBContext())
-                {
-                    ctx.Database.ExecuteSqlCommand(@"CREATE TABLE ""JournalDebits"" (
-	""JournalDebitId""	INTEGER NOT NULL,
-	""JournalId""	INTEGER NOT NULL,
-	""AccountId""	INTEGER NOT NULL,
-	""Value""	REAL NOT NULL,
-	""CreateBy""	INTEGER,
-	""CreateOn""	TEXT,
-	""ModifyBy""	INTEGER,
-	""ModifyOn""	TEXT,
-	""Word""	TEXT,
-	CONSTRAINT ""PK_JournalDebits"" PRIMARY KEY(""JournalDebitId"" AUTOINCREMENT),
-	CONSTRAINT ""FK_JournalDebits_Accounts_AccountId"" FOREIGN KEY(""AccountId"") REFERENCES ""Accounts""(""AccountId"") ON DELETE CASCADE,
-	CONSTRAINT ""FK_JournalDebits_Journals_JournalId"" FOREIGN KEY(""JournalId"") REFERENCES ""Journals""(""JournalId"") ON DELETE CASCADE
-);");
-                }
-            }
-            catch { }
-            #endregion
-            #region  clsJournalCredit
-            try
-            {
-                progressBar1.Value += 1;
-                using (DBContext ctx = new DBContext())
-                {
-                    ctx.Database.ExecuteSqlCommand(@"CREATE TABLE ""JournalCredits"" (
-	""JournalCreditId""	INTEGER NOT NULL,
-	""JournalId""	INTEGER NOT NULL,
-	""AccountId""	INTEGER NOT NULL,
-	""Value""	REAL NOT NULL,
-	""CreateBy""	INTEGER,
-	""CreateOn""	TEXT,
-	""ModifyBy""	INTEGER,
-	""ModifyOn""	TEXT,
-	""Word""	TEXT,
-	CONSTRAINT ""PK_JournalCredits"" PRIMARY KEY(""JournalCreditId"" AUTOINCREMENT),
-	CONSTRAINT ""FK_JournalCredits_Accounts_AccountId"" FOREIGN KEY(""AccountId"") REFERENCES ""Accounts""(""AccountId"") ON DELETE CASCADE,
-	CONSTRAINT ""FK_JournalCredits_Journals_JournalId"" FOREIGN KEY(""JournalId"") REFERENCES ""Journals""(""JournalId"") ON DELETE CASCADE
-);");
-                }
-            }
-            catch { }
-            #endregion
-            #region clsAccountBalance
-            try
-            {
-                progressBar1.Value += 1;
-                using (DBContext ctx = new DBContext())
-                {
-                    // When foreign keys are enforced, a journal line referenced here cannot be
-                    // deleted (RESTRICT). Deleting the journal or the account instead removes its
-                    // balance rows (CASCADE).
-                    ctx.Database.ExecuteSqlCommand(@"CREATE TABLE ""AccountBalances"" (
-	""AccountBalanceId""	INTEGER NOT NULL,
-	""AccountId""	INTEGER NOT NULL,
-	""AccountBalanceDate""	TEXT NOT NULL,
-	""Value""	REAL NOT NULL,
-	""JournalId""	INTEGER NOT NULL,
-	""JournalDebitId""	INTEGER,
-	""JournalCreditId""	INTEGER,
-	""CreateBy""	INTEGER,
-	""CreateOn""	TEXT,
-	""ModifyBy""	INTEGER,
-	""ModifyOn""	TEXT,
-	CONSTRAINT ""PK_AccountBalances"" PRIMARY KEY(""AccountBalanceId"" AUTOINCREMENT),
-	CONSTRAINT ""FK_AccountBalances_Accounts_AccountId"" FOREIGN KEY(""AccountId"") REFERENCES ""Accounts""(""AccountId"") ON DELETE CASCADE,
-	CONSTRAINT ""FK_AccountBalances_JournalCredits_JournalCreditId"" FOREIGN KEY(""JournalCreditId"") REFERENCES ""JournalCredits""(""JournalCreditId"") ON DELETE RESTRICT,
-	CONSTRAINT ""FK_AccountBalances_JournalDebits_JournalDebitId"" FOREIGN KEY(""JournalDebitId"") REFERENCES ""JournalDebits""(""JournalDebitId"") ON DELETE RESTRICT,
-	CONSTRAINT ""FK_AccountBalances_Journals_JournalId"" FOREIGN KEY(""JournalId"") REFERENCES ""Journals""(""JournalId"") ON DELETE CASCADE
-);");
-                }
-            }
-            catch { }
-            #endregion
 
             #region TmpBalanceReport
             try
