@@ -29,14 +29,6 @@ namespace TeldeLia.Tests
             return Ui.Get<DataGridView>(accounts, "dgvData").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["AccountCode"].Value);
         }
 
-        static void Select(frmAccounts accounts, string code)
-        {
-            var grid = Ui.Get<DataGridView>(accounts, "dgvData");
-            var row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["AccountCode"].Value == code);
-            grid.CurrentCell = row.Cells["AccountName"];
-            Ui.Call(accounts, "dgvData_CellClick", grid, new DataGridViewCellEventArgs(2, row.Index));
-        }
-
         [Fact]
         public void ASubAccountTakesTheNextCodeUnderItsParent_CustomerAccountsStayOffTheList()
         {
@@ -91,17 +83,17 @@ namespace TeldeLia.Tests
             {
                 var accounts = Open();
                 Add(accounts, "1-2-5", "سلف العاملين");
-                Select(accounts, "1-2-5");
+                Ui.Select(accounts, "AccountCode", "1-2-5");
                 Assert.False(Ui.Get<Button>(accounts, "btnEdit").Enabled);
                 Assert.False(Ui.Get<Button>(accounts, "btnDelete").Enabled);
 
-                Select(accounts, "1-2-5-1");
+                Ui.Select(accounts, "AccountCode", "1-2-5-1");
                 Ui.Get<TextBox>(accounts, "txtAccountName").Text = "سلف";
                 Assert.Equal(new[] { "تم تعديل البيانات بنجاح" }, Ui.Click(accounts, "btnEdit"));
                 Assert.Equal("سلف", new clsAccount().Load_By_AccountCode(1, "1-2-5-1").AccountName);
 
                 // Its opening line's balance rows on the parents hold the line (ON DELETE RESTRICT).
-                Select(accounts, "1-2-5-1");
+                Ui.Select(accounts, "AccountCode", "1-2-5-1");
                 Assert.Equal(new[] { "هل أنت متأكد من عملية الحذف", "لا يمكن حذف هذا الحساب" }, Ui.Click(accounts, "btnDelete"));
                 Assert.NotNull(new clsAccount().Load_By_AccountCode(1, "1-2-5-1"));
             });

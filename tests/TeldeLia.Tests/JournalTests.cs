@@ -25,11 +25,6 @@ namespace TeldeLia.Tests
             return Ui.Click(journal, "btnAdd" + side);
         }
 
-        static double Balance(string accountCode)
-        {
-            return new clsAccountBalance().GetSumByAccountId(new clsAccount().Load_By_AccountCode(1, accountCode).AccountId);
-        }
-
         [Fact]
         public void ABalancedEntrySavesTheNextJournalAndPostsUpTheTreeWithTheProfitRule()
         {
@@ -50,7 +45,7 @@ namespace TeldeLia.Tests
                 Assert.Single(new clsJournalCredit().Load_All_ByJournalId(saved.JournalId));
                 // 4 and 5 are carried to the period's profit 3-2-2: revenue 100 less expense 60.
                 Assert.Equal(new[] { 60.0, 40, 40, 100, 40, 40 },
-                    new[] { "4", "1-2-1-1", "1", "5", "3-2-2", "3" }.Select(Balance));
+                    new[] { "4", "1-2-1-1", "1", "5", "3-2-2", "3" }.Select(Ui.Balance));
             });
         }
 

@@ -14,14 +14,6 @@ namespace TeldeLia.Tests
             return Ui.Click(dialog, "btnAdd");
         }
 
-        static void Select(Form dialog, string name)
-        {
-            var grid = Ui.Get<DataGridView>(dialog, "dgvData");
-            var row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["ItemName"].Value == name);
-            grid.CurrentCell = row.Cells["ItemName"];
-            Ui.Call(dialog, "dgvData_CellClick", grid, new DataGridViewCellEventArgs(1, row.Index));
-        }
-
         [Fact]
         public void DeviceTypesAreAddedRenamedAndDeleted_AnEmptyOrRepeatedNameIsRefused()
         {
@@ -35,7 +27,7 @@ namespace TeldeLia.Tests
                 Assert.Equal(new[] { "يجب إدخال الاسم" }, Add(dialog, ""));
                 Assert.Equal(1, Ui.Get<DataGridView>(dialog, "dgvData").Rows.Count);
 
-                Select(dialog, "لابتوب");
+                Ui.Select(dialog, "ItemName", "لابتوب");
                 Assert.False(Ui.Get<Button>(dialog, "btnAdd").Enabled);
                 Ui.Get<TextBox>(dialog, "txtName").Text = "";
                 Assert.Equal(new[] { "يجب إدخال الاسم" }, Ui.Click(dialog, "btnEdit"));
@@ -43,7 +35,7 @@ namespace TeldeLia.Tests
                 Assert.Equal(new[] { "تم تعديل البيانات بنجاح" }, Ui.Click(dialog, "btnEdit"));
                 Assert.Equal("موبايل", new clsDeviceType().Load_All().Single().DeviceTypeName);
 
-                Select(dialog, "موبايل");
+                Ui.Select(dialog, "ItemName", "موبايل");
                 Assert.Equal(new[] { "هل أنت متأكد من عملية الحذف", "تم حذف البيانات بنجاح" }, Ui.Click(dialog, "btnDelete"));
                 Assert.Empty(new clsDeviceType().Load_All());
                 dialog.Hide();
@@ -63,10 +55,10 @@ namespace TeldeLia.Tests
                     Add(dialog, "شاحن");
                     Add(dialog, "شنطة");
                     Add(dialog, "كابل");
-                    Select(dialog, "كابل");
+                    Ui.Select(dialog, "ItemName", "كابل");
                     Ui.Get<TextBox>(dialog, "txtName").Text = "سماعة";
                     Ui.Click(dialog, "btnEdit");
-                    Select(dialog, "شنطة");
+                    Ui.Select(dialog, "ItemName", "شنطة");
                     Ui.Click(dialog, "btnDelete");
                     dialog.Close();
                 });

@@ -35,11 +35,6 @@ namespace TeldeLia.Tests
             Ui.Get<TextBox>(receipt, "txtDeposit").Text = deposit;
         }
 
-        static double Balance(string accountCode)
-        {
-            return new clsAccountBalance().GetSumByAccountId(new clsAccount().Load_By_AccountCode(1, accountCode).AccountId);
-        }
-
         [Fact]
         public void AReceiptSavesPostsItsJournalAndComesBackByItsNumber()
         {
@@ -63,7 +58,7 @@ namespace TeldeLia.Tests
                 Assert.Equal("1-2-1-1", new clsAccount().Load_By_AccountId(1, new clsJournalDebit().LoadByWord(journal, "عربون").AccountId).AccountCode);
                 Assert.Equal(account.AccountId, new clsJournalCredit().LoadDirecting(journal, 100, "عربون").AccountId);
                 Assert.Equal(200, new clsAccountBalance().GetSumByAccountId(account.AccountId));
-                Assert.Equal(new[] { 200.0, 100, 300, 300 }, new[] { Balance("1-2-4"), Balance("1-2-1-1"), Balance("5"), Balance("3-2-2") });
+                Assert.Equal(new[] { 200.0, 100, 300, 300 }, new[] { Ui.Balance("1-2-4"), Ui.Balance("1-2-1-1"), Ui.Balance("5"), Ui.Balance("3-2-2") });
 
                 Ui.Get<TextBox>(receipt, "txtReceiptNo").Text = "1";
                 Ui.Call(receipt, "txtReceiptNo_KeyDown", null, new KeyEventArgs(Keys.Return));

@@ -84,9 +84,9 @@ namespace TeldeLia.Tests
         /// <summary>Calls a handler or method of a form that the form itself wires to a control.</summary>
         public static object Call(object form, string name, params object[] args)
         {
-            var t = form.GetType();
-            while (t.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly) == null) t = t.BaseType;
-            var m = t.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+            MethodInfo m = null;
+            for (var t = form.GetType(); m == null; t = t.BaseType)
+                m = t.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
             try { return m.Invoke(form, args); }
             catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
         }
@@ -94,6 +94,20 @@ namespace TeldeLia.Tests
         public static List<string> Click(object form, string button)
         {
             return Dialogs(() => Get<Button>(form, button).PerformClick());
+        }
+
+        /// <summary>Clicks the dgvData row whose cell in column holds value.</summary>
+        public static void Select(Form form, string column, string value)
+        {
+            var grid = Get<DataGridView>(form, "dgvData");
+            var row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[column].Value == value);
+            grid.CurrentCell = row.Cells[column];
+            Call(form, "dgvData_CellClick", grid, new DataGridViewCellEventArgs(row.Cells[column].ColumnIndex, row.Index));
+        }
+
+        public static double Balance(string accountCode)
+        {
+            return new clsAccountBalance().GetSumByAccountId(new clsAccount().Load_By_AccountCode(1, accountCode).AccountId);
         }
 
         /// <summary>
