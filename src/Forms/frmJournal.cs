@@ -142,7 +142,7 @@ namespace TeldeLia.Forms
                        select new
                        {
                            s.AccountId,
-                           AccName = s.AccountId + " - " + s.AccountCode + " - " + s.AccountName
+                           AccName = s.AccountId.ToString() + " - " + s.AccountCode + " - " + s.AccountName
                        };
             cmbAccountCredit.DisplayMember = "AccName";
             cmbAccountCredit.ValueMember = "AccountId";
@@ -159,7 +159,7 @@ namespace TeldeLia.Forms
                        select new
                        {
                            s.AccountId,
-                           AccName = s.AccountId + " - " + s.AccountCode + " - " + s.AccountName
+                           AccName = s.AccountId.ToString() + " - " + s.AccountCode + " - " + s.AccountName
                        };
             cmbAccountDebit.DisplayMember = "AccName";
             cmbAccountDebit.ValueMember = "AccountId";

@@ -50,6 +50,26 @@ namespace TeldeLia.Tests
         }
 
         [Fact]
+        public void PickersAndAddedRowsShowEachAccountAsIdCodeAndName()
+        {
+            Ui.Run(() =>
+            {
+                var journal = Open("قيد");
+                foreach (var (side, code) in new[] { ("Debit", "1-2-1-1"), ("Credit", "5-1") })
+                {
+                    var account = new clsAccount().Load_By_AccountCode(1, code);
+                    var text = account.AccountId + " - " + code + " - " + account.AccountName;
+                    var picker = Ui.Get<ComboBox>(journal, "cmbAccount" + side);
+                    picker.SelectedValue = account.AccountId;
+                    Assert.Equal(text, picker.Text);
+                    Assert.Empty(Line(journal, side, code, "10"));
+                    Assert.Equal(text, Ui.Get<DataGridView>(journal, "dgv" + side).Rows[0].Cells[1].Value);
+                }
+                journal.Hide();
+            });
+        }
+
+        [Fact]
         public void LinesAndEntriesThatBreakTheRulesAreRefused()
         {
             Ui.Run(() =>
