@@ -422,16 +422,37 @@ namespace TeldeLia.Forms
         }
 
         /// <summary>
-        /// The value column is editable in place, so totals are recomputed after every edit.
+        /// The value column is editable in place, so totals are recomputed after every edit. A
+        /// value left empty or not a number is refused and snaps back to 0.00, like the value boxes.
         /// </summary>
         private void dgvDebit_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            CalcDebit();
+            try
+            {
+                CalcDebit();
+            }
+            catch
+            {
+                MessageBox.Show("هناك بعض البيانات المدخلة غير صحيحة");
+                decimal value = 0;
+                dgvDebit.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = value.ToString("N2");
+                CalcDebit();
+            }
         }
 
         private void dgvCredit_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            CalcCredit();
+            try
+            {
+                CalcCredit();
+            }
+            catch
+            {
+                MessageBox.Show("هناك بعض البيانات المدخلة غير صحيحة");
+                decimal value = 0;
+                dgvCredit.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = value.ToString("N2");
+                CalcCredit();
+            }
         }
 
         /// <summary>

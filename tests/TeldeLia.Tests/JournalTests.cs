@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using TeldeLia.Data.Services;
 using TeldeLia.Forms;
@@ -88,7 +89,31 @@ namespace TeldeLia.Tests
                 Assert.Empty(Line(journal, "Credit", "5-1", "50"));
                 Assert.Equal(new[] { "قيد غير متزن" }, Ui.Click(journal, "btnSave"));
                 Assert.Null(clsJournal.Load_By_JournalNo(1, 1));
+
+                // A value edited in the grid to text that is not a number is refused and set back to 0.00.
+                var debit = Ui.Get<DataGridView>(journal, "dgvDebit");
+                debit.Rows[0].Cells["ValueDebit"].Value = "abc";
+                Assert.Equal(new[] { "هناك بعض البيانات المدخلة غير صحيحة" }, Ui.Dialogs(() => Ui.Call(journal, "dgvDebit_CellEndEdit", debit, new DataGridViewCellEventArgs(debit.Columns["ValueDebit"].Index, 0))));
+                Assert.Equal(("0.00", "0.00"), ((string)debit.Rows[0].Cells["ValueDebit"].Value, Ui.Get<TextBox>(journal, "txtTotalDebit").Text));
                 journal.Hide();
+            });
+        }
+
+        [Fact]
+        public void PostingStopsAtAnAccountTheCompanyDoesNotHold()
+        {
+            Ui.Run(() =>
+            {
+                Ui.NewDatabase();
+                var account = new clsAccount().Load_By_AccountCode(1, "1-2-1-1").AccountId;
+                var journal = new clsJournal().Load_By_Company_First_Balance(1).JournalId;
+                var walks = Task.Run(() =>
+                {
+                    new clsJournalDebit().AccountBalanceCreate(2, journal, account, System.DateTime.Now, 10, null, null);
+                    clsJournalCredit.AccountBalanceCreate(2, journal, account, System.DateTime.Now, 10, null, null);
+                });
+                Assert.True(walks.Wait(30000));
+                Assert.Equal(0, Ui.Balance("1-2-1-1"));
             });
         }
     }

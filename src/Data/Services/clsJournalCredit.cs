@@ -40,15 +40,14 @@ namespace TeldeLia.Data.Services
 
         /// <summary>
         /// Walks from the account up through AccountIdBefore2AccountId, writing one balance row per
-        /// level until a null parent is reached.
+        /// level until a null parent or a missing account is reached.
         /// </summary>
         public static void AccountBalanceCreate(int CompanyId, int JournalId, int AccountId, System.DateTime DateNow, double Value, int? JournalDebitId, int? JournalCreditId)
         {
             int? AId = AccountId;
             do
             {
-                // If the account is not found AId is not advanced, so the loop repeats with the
-                // same id and never ends.
+                // An account that is not found ends the walk.
                 Account f = new clsAccount().Load_By_AccountId(CompanyId, AId.Value);
                 if (f != null)
                 {
@@ -89,6 +88,7 @@ namespace TeldeLia.Data.Services
 
                     AId = f.AccountIdBefore2AccountId;
                 }
+                else AId = null;
 
             } while (AId != null);
 

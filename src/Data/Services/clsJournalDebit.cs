@@ -83,6 +83,7 @@ namespace TeldeLia.Data.Services
 
                     AccountId2 = account.AccountIdBefore2AccountId;
                 }
+                else AccountId2 = null;
             } while (AccountId2 != null);
         }
         #endregion
