@@ -68,10 +68,10 @@ namespace TeldeLia.Forms
             // rows during a reload would select a row and switch the buttons to edit mode.
             enter = false;
 
-            // Any account whose code contains this text anywhere is skipped. Child codes extend
-            // the parent code with "-", so the sub-accounts of a hidden account are hidden too.
+            // 1-2-4 and every account whose code starts with "1-2-4-" (its sub-accounts at any
+            // depth) are skipped; "1-2-40" or "3-1-2-4" stay listed.
             var Loo = new clsAccount().Load_All()
-                    .Where(w => !w.AccountCode.Contains("1-2-4")) // لا تنعرض بنود دفتر اليومية
+                    .Where(w => w.AccountCode != "1-2-4" && !w.AccountCode.StartsWith("1-2-4-")) // لا تنعرض بنود دفتر اليومية
                     ;
 
             var Lo = Loo.Select(s => new
@@ -131,7 +131,7 @@ namespace TeldeLia.Forms
         private void Load_AccountsBefore()
         {
             var L = new clsAccount().Load_All()
-                    .Where(w => !w.AccountCode.Contains("1-2-4")) // لا تنعرض بنود دفتر اليومية
+                    .Where(w => w.AccountCode != "1-2-4" && !w.AccountCode.StartsWith("1-2-4-")) // لا تنعرض بنود دفتر اليومية
                     ;
 
             var Lo = L.Select(s => new
@@ -349,8 +349,10 @@ namespace TeldeLia.Forms
         /// </summary>
         private void btnSearch_Click(object sender, EventArgs e)
         {
+            // As in form_load, CellEnter must not react while the rows are rebuilt.
+            enter = false;
             var L = new clsAccount().Load_All()
-                    .Where(w => !w.AccountCode.Contains("1-2-4")) // لا تنعرض بنود دفتر اليومية
+                    .Where(w => w.AccountCode != "1-2-4" && !w.AccountCode.StartsWith("1-2-4-")) // لا تنعرض بنود دفتر اليومية
                     ;
 
             if (cmbAccountBeforeName.SelectedIndex != -1)

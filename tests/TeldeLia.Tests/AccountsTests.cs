@@ -37,6 +37,7 @@ namespace TeldeLia.Tests
                 var accounts = Open();
                 var customers = new clsAccount().Load_By_AccountCode(1, "1-2-4");
                 new clsAccount().Create_By(1, customers.AccountId, "1-2-4-1", 1, "01012345678 - أحمد", 4, "مدين", "قائمة المركز المالي", System.DateTime.Now);
+                new clsAccount().Create_By(1, new clsAccount().Load_By_AccountCode(1, "1-2").AccountId, "1-2-40", 40, "عهد الفروع", 3, "مدين", "قائمة المركز المالي", System.DateTime.Now);
                 Assert.Equal(new[] { "تم تسجيل البيانات بنجاح" }, Add(accounts, "1-2-5", "سلف العاملين"));
                 Assert.Equal(new[] { "تم تسجيل البيانات بنجاح" }, Add(accounts, "1-2-5", "عهد"));
 
@@ -45,6 +46,7 @@ namespace TeldeLia.Tests
                 Assert.True(new clsAccount().Load_By_AccountCode(1, "1-2-5").UnderAccount);
                 Assert.Contains("1-2-5-2", Codes(accounts));
                 Assert.DoesNotContain("1-2-4-1", Codes(accounts));
+                Assert.Contains("1-2-40", Codes(accounts));
             });
         }
 
