@@ -41,6 +41,7 @@ namespace TeldeLia.Forms
                     Image imge = Image.FromStream(ms);
                     Rectangle rct = new Rectangle(325, 0, 100, 100);
                     e.Graphics.DrawImage(imge, rct);
+                    imge.Dispose();
                 }
             }
             // The gray box is sized from the measured title, so it fits whatever the title text
@@ -184,6 +185,7 @@ namespace TeldeLia.Forms
                     Image imge = Image.FromStream(ms);
                     Rectangle rct = new Rectangle(325, 0, 100, 100);
                     e.Graphics.DrawImage(imge, rct);
+                    imge.Dispose();
                 }
             }
 
@@ -366,8 +368,8 @@ namespace TeldeLia.Forms
         }
         private void txtEnter()
         {
-            // The phone box is locked while a receipt is loaded by number. form_load enables it
-            // again.
+            // The phone box is locked while a stored receipt is loaded by number. A number with no
+            // saved receipt, and form_load, enable it again.
             txtCustPhone.Enabled = false;
             // Convert.ToInt32 throws on non-numeric receipt numbers. A number with no saved
             // receipt resets the fields instead.
@@ -375,6 +377,7 @@ namespace TeldeLia.Forms
             if (device != null)
             {
                 var customer = new clsCustomer().Load_By_Id(device.CustId);
+                dtpReceiptDate.Value = device.ReceiptDate;
                 txtCustPhone.Text = customer.CustPhone;
                 txtCustName.Text = customer.CustName;
                 cmbDeviceType.SelectedValue = device.DeviceTypeId;
@@ -420,6 +423,7 @@ namespace TeldeLia.Forms
             }
             else
             {
+                txtCustPhone.Enabled = true;
                 dtpReceiptDate.Value = Session.Get_DateTimeNow();
                 txtCustPhone.Text = "";
                 txtCustName.Text = "";

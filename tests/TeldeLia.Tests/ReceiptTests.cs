@@ -45,8 +45,13 @@ namespace TeldeLia.Tests
                 var accessories = Ui.Get<ComboBox>(receipt, "cmbAccessories");
                 accessories.SelectedIndex = 0; Ui.Click(receipt, "btnAccessoriesAdd");
                 accessories.SelectedIndex = 0; Ui.Click(receipt, "btnAccessoriesAdd");
+                var date = Ui.Get<DateTimePicker>(receipt, "dtpReceiptDate");
+                date.Value = new System.DateTime(2026, 12, 1);
                 Assert.Equal(Saved, Ui.Click(receipt, "btnSave").Last());
                 Assert.Equal("2", Ui.Get<TextBox>(receipt, "txtReceiptNo").Text);
+                // Leaving the box with the next, unsaved number keeps the phone box open.
+                Ui.Call(receipt, "txt_Leave", Ui.Get<TextBox>(receipt, "txtReceiptNo"), System.EventArgs.Empty);
+                Assert.True(Ui.Get<TextBox>(receipt, "txtCustPhone").Enabled);
 
                 var saved = new clsDeviceReceipt().LoadByReceiptNo(1);
                 var account = new clsAccount().Load_By_AccountId(1, new clsCustomer().LoadByPhone("01012345678").AccountId.Value);
@@ -65,9 +70,11 @@ namespace TeldeLia.Tests
                 Assert.Equal(new[] { "01012345678", "أحمد", "لابتوب", "X1", "لا يعمل", "300", "100" },
                     new[] { "txtCustPhone", "txtCustName", "cmbDeviceType", "txtModel", "txtProblem", "txtCost", "txtDeposit" }.Select(c => Ui.Get<Control>(receipt, c).Text));
                 Assert.Equal(2, Ui.Get<DataGridView>(receipt, "dgvAccessories").Rows.Count);
+                Assert.Equal(new System.DateTime(2026, 12, 1), date.Value.Date);
 
                 Ui.Get<TextBox>(receipt, "txtCost").Text = "500";
                 Assert.Equal(Saved, Ui.Click(receipt, "btnSave").Last());
+                Assert.Equal(new System.DateTime(2026, 12, 1), new clsDeviceReceipt().LoadByReceiptNo(1).ReceiptDate.Date);
                 using (var db = new DBContext()) Assert.Equal(2, db.Journals.Count());
                 Assert.Equal(400, new clsAccountBalance().GetSumByAccountId(account.AccountId));
                 receipt.Hide();
@@ -135,6 +142,25 @@ namespace TeldeLia.Tests
                     Assert.Equal(size, preview.GetPreviewPageInfo().Single().PhysicalSize);
                     Assert.Contains(Enumerable.Range(0, page.Width).SelectMany(x => Enumerable.Range(0, page.Height).Select(y => page.GetPixel(x, y).GetBrightness())), b => b < 0.5);
                 }
+                receipt.Hide();
+            });
+        }
+
+        [Fact]
+        public void ADepositFirstSavedAsZeroIsCreditedToTheCustomerOnReSave()
+        {
+            Ui.Run(() =>
+            {
+                var receipt = Open();
+                Fill(receipt, "300", "0");
+                Ui.Click(receipt, "btnSave");
+                var account = new clsCustomer().LoadByPhone("01012345678").AccountId.Value;
+                Assert.Equal(300, new clsAccountBalance().GetSumByAccountId(account));
+                Ui.Get<TextBox>(receipt, "txtReceiptNo").Text = "1";
+                Ui.Call(receipt, "txtReceiptNo_KeyDown", null, new KeyEventArgs(Keys.Return));
+                Ui.Get<TextBox>(receipt, "txtDeposit").Text = "100";
+                Ui.Click(receipt, "btnSave");
+                Assert.Equal(new[] { 200.0, 100 }, new[] { new clsAccountBalance().GetSumByAccountId(account), Ui.Balance("1-2-1-1") });
                 receipt.Hide();
             });
         }

@@ -24,8 +24,9 @@ namespace TeldeLia.Data.Services
 
             // Keeps the calendar date passed in but stamps the current time of day, so postings on
             // the same date sort by entry time.
+            DateTime now = Session.Get_DateTimeNow();
             DateTime dateTime = new DateTime(AccountBalanceDate.Year, AccountBalanceDate.Month, AccountBalanceDate.Day
-                , Session.Get_DateTimeNow().Hour, Session.Get_DateTimeNow().Minute, Session.Get_DateTimeNow().Second);
+                , now.Hour, now.Minute, now.Second);
 
             if (Session.user != null)
             {
@@ -73,7 +74,9 @@ namespace TeldeLia.Data.Services
         }
 
         /// <summary>
-        /// Same sign-preserving rewrite as the debit variant, matched on JournalCreditId.
+        /// Same sign-preserving rewrite as the debit variant, matched on JournalCreditId. A row of 0
+        /// keeps no sign, so it takes the one its posting gave: minus on an account not of credit
+        /// nature (a receipt's deposit of 0 on the customer, later re-saved).
         /// </summary>
         public void EditValuesByJournalCreditId(int JournalCreditId, double NewValue)
         {
@@ -82,7 +85,7 @@ namespace TeldeLia.Data.Services
             {
                 foreach (var item in list)
                 {
-                    if (item.Value < 0)
+                    if (item.Value < 0 || item.Value == 0 && db.Accounts.Find(item.AccountId).NatureAccount != "دائن")
                     {
                         item.Value = -NewValue;
                     }

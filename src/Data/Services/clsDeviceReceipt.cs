@@ -51,9 +51,10 @@ namespace TeldeLia.Data.Services
             System.DateTime? dActual = null;
             // Keeps the chosen day but stamps the current time of day, e.g. a date of the 5th
             // saved at 14:32:10 becomes the 5th at 14:32:10; null stays null.
+            System.DateTime now = Session.Get_DateTimeNow();
             if (DeliveryDateActual != null)
                 dActual = new System.DateTime(DeliveryDateActual.Value.Year, DeliveryDateActual.Value.Month, DeliveryDateActual.Value.Day,
-                    Session.Get_DateTimeNow().Hour, Session.Get_DateTimeNow().Minute, Session.Get_DateTimeNow().Second);
+                    now.Hour, now.Minute, now.Second);
             if (f == null)
             {
                 DeviceReceipt d = new DeviceReceipt();
