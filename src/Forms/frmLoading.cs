@@ -840,10 +840,9 @@ namespace TeldeLia.Forms
         }
 
         /// <summary>
-        /// Recursively deletes the current user's temp folder and the Windows temp folder. Each is
-        /// in its own try, so a failure on the first still lets the second run. Delete(true) stops
-        /// at the first entry it cannot remove, which can leave a folder partly emptied. All errors
-        /// are swallowed.
+        /// Empties the current user's temp folder and the Windows temp folder, keeping the folders
+        /// themselves. Each is in its own try, so a failure on the first still lets the second run,
+        /// and each entry in its own, so one in use is skipped. All errors are swallowed.
         /// </summary>
         private void DeleteTemps()
         {
@@ -852,10 +851,11 @@ namespace TeldeLia.Forms
                 string tempfilepath = @"C:\Users\" + Environment.UserName + @"\AppData\Local\Temp";
 
                 DirectoryInfo di = new DirectoryInfo(tempfilepath);
-                // This clears only the folder's own ReadOnly flag. Files inside keep theirs, and a
-                // read-only file makes the recursive delete throw.
+                // This clears only the folder's own ReadOnly flag. Files inside keep theirs, so a
+                // read-only file, or a subfolder holding one, is left.
                 di.Attributes &= ~FileAttributes.ReadOnly;
-                di.Delete(true);
+                foreach (var f in di.GetFiles()) try { f.Delete(); } catch { }
+                foreach (var d in di.GetDirectories()) try { d.Delete(true); } catch { }
             }
             catch { }
            
@@ -864,7 +864,8 @@ namespace TeldeLia.Forms
                 string tempfilepath = @"C:\Windows\Temp";
                 DirectoryInfo di = new DirectoryInfo(tempfilepath);
                 di.Attributes &= ~FileAttributes.ReadOnly;
-                di.Delete(true);
+                foreach (var f in di.GetFiles()) try { f.Delete(); } catch { }
+                foreach (var d in di.GetDirectories()) try { d.Delete(true); } catch { }
             }
             catch { }
         }

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using TeldeLia.Data;
 using TeldeLia.Data.Services;
@@ -36,6 +37,15 @@ namespace TeldeLia.Tests
 
                 using (var loading = new frmLoading()) Ui.Call(loading, "Update_DataBase");
                 Assert.Equal(first, Counts());
+
+                // The start's temp cleanup empties the user's temp folder and keeps it. Under Mono the
+                // code's Windows path is one folder name in the working folder.
+                var temp = Directory.CreateDirectory(@"C:\Users\" + System.Environment.UserName + @"\AppData\Local\Temp");
+                File.WriteAllText(Path.Combine(temp.CreateSubdirectory("setup").FullName, "a.tmp"), "");
+                File.WriteAllText(Path.Combine(temp.FullName, "b.tmp"), "");
+                using (var loading = new frmLoading()) Ui.Call(loading, "DeleteTemps");
+                Assert.Equal((true, 0), (Directory.Exists(temp.FullName), temp.GetFileSystemInfos().Length));
+                temp.Delete();
             });
         }
 
