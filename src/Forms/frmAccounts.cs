@@ -70,11 +70,11 @@ namespace TeldeLia.Forms
 
             // 1-2-4 and every account whose code starts with "1-2-4-" (its sub-accounts at any
             // depth) are skipped; "1-2-40" or "3-1-2-4" stay listed.
-            var Loo = new clsAccount().Load_All()
+            var accounts = new clsAccount().Load_All()
                     .Where(w => w.AccountCode != "1-2-4" && !w.AccountCode.StartsWith("1-2-4-")) // لا تنعرض بنود دفتر اليومية
                     ;
 
-            var Lo = Loo.Select(s => new
+            var rows = accounts.Select(s => new
             {
                 AccountId = s.AccountId,
                 AccountIdBefore2AccountId = s.AccountIdBefore2AccountId,
@@ -85,16 +85,16 @@ namespace TeldeLia.Forms
             }).ToList();
 
             dgvData.Rows.Clear();
-            foreach (var m in Lo)
+            foreach (var m in rows)
             {
                 var AccountBeforeName = "";
                 // Accounts without a parent show an empty parent cell. Each other row costs one
                 // extra parent lookup.
                 if (m.AccountIdBefore2AccountId.HasValue)
                 {
-                    var B = new clsAccount().Load_By_AccountId(CompanyId: 1,
+                    var parent = new clsAccount().Load_By_AccountId(CompanyId: 1,
                         m.AccountIdBefore2AccountId.Value);
-                    AccountBeforeName = B.AccountName;
+                    AccountBeforeName = parent.AccountName;
                 }
 
                 dgvData.Rows.Add(m.AccountId, AccountBeforeName, m.AccountName, m.AccountCode,
@@ -130,11 +130,11 @@ namespace TeldeLia.Forms
 
         private void Load_AccountsBefore()
         {
-            var L = new clsAccount().Load_All()
+            var accounts = new clsAccount().Load_All()
                     .Where(w => w.AccountCode != "1-2-4" && !w.AccountCode.StartsWith("1-2-4-")) // لا تنعرض بنود دفتر اليومية
                     ;
 
-            var Lo = L.Select(s => new
+            var rows = accounts.Select(s => new
             {
                 AccountId = s.AccountId,
                 AccountName = s.AccountCode + " - " + s.AccountName,
@@ -142,7 +142,7 @@ namespace TeldeLia.Forms
 
             cmbAccountBeforeName.DisplayMember = "AccountName";
             cmbAccountBeforeName.ValueMember = "AccountId";
-            cmbAccountBeforeName.DataSource = Lo;
+            cmbAccountBeforeName.DataSource = rows;
             // Binding a data source selects the first item. Clearing it keeps the form from
             // offering a parent the user did not choose.
             cmbAccountBeforeName.SelectedIndex = -1;
@@ -182,11 +182,11 @@ namespace TeldeLia.Forms
                 {
                     // Duplicate names are refused only under the same parent, and the match is
                     // exact, so the same name may exist under another parent.
-                    var A = new clsAccount().Load_All()
+                    var existing = new clsAccount().Load_All()
                         .Where(w => w.AccountName == txtAccountName.Text
                         && w.AccountIdBefore2AccountId == (int)cmbAccountBeforeName.SelectedValue)
                         .FirstOrDefault();
-                    if (A != null)
+                    if (existing != null)
                     {
                         MessageBox.Show("إسم الحساب مسجل بالفعل تحت الحساب الرئيسي المحدد", "تنبيه", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         txtAccountName.Select();
@@ -199,26 +199,26 @@ namespace TeldeLia.Forms
                         // 3.
                         var Code = 1;
 
-                        var AL = new clsAccount().Load_Last_Before(CompanyId: 1,
+                        var lastChild = new clsAccount().Load_Last_Before(CompanyId: 1,
                             ((int)cmbAccountBeforeName.SelectedValue));
 
-                        if (AL != null)
-                            Code = AL.Code + 1;
+                        if (lastChild != null)
+                            Code = lastChild.Code + 1;
 
-                        var Ac_Before = new clsAccount().Load_By_AccountId(1, (int)cmbAccountBeforeName.SelectedValue);
+                        var parent = new clsAccount().Load_By_AccountId(1, (int)cmbAccountBeforeName.SelectedValue);
 
-                        var levelNo = Ac_Before.LevelNo + 1;
+                        var levelNo = parent.LevelNo + 1;
 
                         // Nature and posting place are copied from the parent, and the account is
                         // always stored under company 1.
                         new clsAccount().Create_By(CompanyId: 1,
                             AccountIdBefore: (int)cmbAccountBeforeName.SelectedValue,
-                            AccountCode: Ac_Before.AccountCode + "-" + Code.ToString(),
+                            AccountCode: parent.AccountCode + "-" + Code.ToString(),
                             Code: Code,
                             AccountName: txtAccountName.Text,
                             LevelNo: levelNo,
-                            NatureAccount: Ac_Before.NatureAccount,
-                            PlaceDeportation: Ac_Before.PlaceDeportation,
+                            NatureAccount: parent.NatureAccount,
+                            PlaceDeportation: parent.PlaceDeportation,
                             StartDate: Session.Get_DateTimeNow());
 
                         // Reloading clears the name, the parent and the selection, and re-enables
@@ -248,7 +248,7 @@ namespace TeldeLia.Forms
                 // until the next selection.
                 id = int.Parse(dgvData.CurrentRow.Cells[AccountId.Name].Value.ToString());
 
-                var A = new clsAccount().Load_By_AccountId(CompanyId: 1, id);
+                var account = new clsAccount().Load_By_AccountId(CompanyId: 1, id);
 
                 btnAdd.Enabled = false;
 
@@ -257,7 +257,7 @@ namespace TeldeLia.Forms
                 btnDelete.Enabled = true;
                 // Accounts marked UnderAccount stay visible but can be neither renamed nor deleted
                 // from here.
-                if (A.UnderAccount == true)
+                if (account.UnderAccount == true)
                 {
                     btnEdit.Enabled = false;
                     btnDelete.Enabled = false;
@@ -266,16 +266,16 @@ namespace TeldeLia.Forms
                 // Pressing Enter now saves the rename instead of adding.
                 AcceptButton = btnEdit;
 
-                if (A.AccountIdBefore2AccountId == null)
+                if (account.AccountIdBefore2AccountId == null)
                 {
                     cmbAccountBeforeName.SelectedIndex = -1;
                 }
                 else
                 {
-                    cmbAccountBeforeName.SelectedValue = A.AccountIdBefore2AccountId;
+                    cmbAccountBeforeName.SelectedValue = account.AccountIdBefore2AccountId;
                 }
 
-                txtAccountName.Text = A.AccountName;
+                txtAccountName.Text = account.AccountName;
             }
             catch
             { }
@@ -319,8 +319,8 @@ namespace TeldeLia.Forms
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            var t = MessageBox.Show("هل أنت متأكد من عملية الحذف", "! حذف حساب", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-            if (t == DialogResult.Yes)
+            var answer = MessageBox.Show("هل أنت متأكد من عملية الحذف", "! حذف حساب", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            if (answer == DialogResult.Yes)
             {
                 try
                 {
@@ -351,19 +351,19 @@ namespace TeldeLia.Forms
         {
             // As in form_load, CellEnter must not react while the rows are rebuilt.
             enter = false;
-            var L = new clsAccount().Load_All()
+            var accounts = new clsAccount().Load_All()
                     .Where(w => w.AccountCode != "1-2-4" && !w.AccountCode.StartsWith("1-2-4-")) // لا تنعرض بنود دفتر اليومية
                     ;
 
             if (cmbAccountBeforeName.SelectedIndex != -1)
             {
-                L = L.Where(w => w.AccountIdBefore2AccountId == (int)cmbAccountBeforeName.SelectedValue);
+                accounts = accounts.Where(w => w.AccountIdBefore2AccountId == (int)cmbAccountBeforeName.SelectedValue);
             }
             if (txtAccountName.Text != "")
             {
-                L = L.Where(w => w.AccountName.Contains(txtAccountName.Text));
+                accounts = accounts.Where(w => w.AccountName.Contains(txtAccountName.Text));
             }
-            var Lo = L.Select(s => new
+            var rows = accounts.Select(s => new
             {
                 AccountId = s.AccountId,
                 AccountIdBefore2AccountId = s.AccountIdBefore2AccountId,
@@ -374,14 +374,14 @@ namespace TeldeLia.Forms
             }).ToList();
 
             dgvData.Rows.Clear();
-            foreach (var m in Lo)
+            foreach (var m in rows)
             {
                 var AccountBeforeName = "";
                 if (m.AccountIdBefore2AccountId.HasValue)
                 {
-                    var B = new clsAccount().Load_By_AccountId(CompanyId: 1,
+                    var parent = new clsAccount().Load_By_AccountId(CompanyId: 1,
                         m.AccountIdBefore2AccountId.Value);
-                    AccountBeforeName = B.AccountName;
+                    AccountBeforeName = parent.AccountName;
                 }
 
                 dgvData.Rows.Add(m.AccountId, AccountBeforeName, m.AccountName, m.AccountCode,
