@@ -18,30 +18,29 @@ namespace TeldeLia.Forms
 
         private void PrintWarrantyDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
-            Graphics graphics = e.Graphics;
             StringFormat sf = new StringFormat();
             // Far alignment makes each string end at its x. Labels end at 575 and values end at
             // 445, which suits right-to-left text.
             sf.Alignment = StringAlignment.Far;
             float x_right = 405f;
             float y = 75;
-            var Data = new clsCompany().LoadFirst();
+            var company = new clsCompany().LoadFirst();
 
             float x_left, x_line;
             int code;
             DeviceReceipt device;
             double cost;
-            int s;
-            if (Data.Logo != null)
+            int lines_count;
+            if (company.Logo != null)
             {
-                using (MemoryStream ms = new MemoryStream(Data.Logo))
+                using (MemoryStream ms = new MemoryStream(company.Logo))
                 {
                     // Image.FromStream needs its stream open while the image is in use, so drawing
                     // stays inside the using block.
-                    Image imge = Image.FromStream(ms);
+                    Image image = Image.FromStream(ms);
                     Rectangle rct = new Rectangle(325, 0, 100, 100);
-                    e.Graphics.DrawImage(imge, rct);
-                    imge.Dispose();
+                    e.Graphics.DrawImage(image, rct);
+                    image.Dispose();
                 }
             }
             // The gray box is sized from the measured title, so it fits whatever the title text
@@ -93,10 +92,10 @@ namespace TeldeLia.Forms
             e.Graphics.DrawString(":العطل", new Font("Times New Roman", 12, FontStyle.Bold), Brushes.Black, new PointF(x_right, y), sf);
             // Each line of a multi-line field moves the next row down 25 units. An empty field
             // counts as one line, so 3 lines move 75 and an empty field moves 25.
-            s = txtProblem.Lines.Length;
-            if (s == 0) s = 1;
+            lines_count = txtProblem.Lines.Length;
+            if (lines_count == 0) lines_count = 1;
             e.Graphics.DrawString(txtProblem.Text, new Font("Times New Roman", 12, FontStyle.Regular), Brushes.Black, new PointF(445, y), sf);
-            y += (25 * s);
+            y += (25 * lines_count);
             code = int.Parse(txtReceiptNo.Text);
             device = new clsDeviceReceipt().LoadByReceiptNo(code);
             // The warranty end row is printed only when the stored receipt has a warranty date.
@@ -111,25 +110,25 @@ namespace TeldeLia.Forms
             }
             e.Graphics.DrawLine(Pens.Black, x_left, y, x_line, y);
             y += 8;
-            e.Graphics.DrawString(Data.CompanyName, new Font("Times New Roman", 12, FontStyle.Regular), Brushes.Black, new PointF(x_right, y), sf);
+            e.Graphics.DrawString(company.CompanyName, new Font("Times New Roman", 12, FontStyle.Regular), Brushes.Black, new PointF(x_right, y), sf);
             y += 25;
-            e.Graphics.DrawString(Data.Address, new Font("Times New Roman", 12, FontStyle.Regular), Brushes.Black, new PointF(x_right, y), sf);
+            e.Graphics.DrawString(company.Address, new Font("Times New Roman", 12, FontStyle.Regular), Brushes.Black, new PointF(x_right, y), sf);
             y += 25;
             e.Graphics.DrawString("Tele:", new Font("Times New Roman", 12, FontStyle.Bold), Brushes.Black, new PointF(325, y));
-            e.Graphics.DrawString(Data.Phone, new Font("Times New Roman", 12, FontStyle.Regular), Brushes.Black, new PointF(385, y));
+            e.Graphics.DrawString(company.Phone, new Font("Times New Roman", 12, FontStyle.Regular), Brushes.Black, new PointF(385, y));
             y += 25;
             e.Graphics.DrawString("", new Font("Times New Roman", 12, FontStyle.Bold), Brushes.Black, new PointF(325, y));
-            e.Graphics.DrawString(Data.Web, new Font("Times New Roman", 12, FontStyle.Regular), Brushes.Black, new PointF(385, y));
+            e.Graphics.DrawString(company.Web, new Font("Times New Roman", 12, FontStyle.Regular), Brushes.Black, new PointF(385, y));
             y += 25;
             e.Graphics.DrawLine(Pens.Black, x_left, y, x_line, y);
             y += 5;
             // The time printed is the time of printing, not the receipt time.
             e.Graphics.DrawString(DateTime.Now.ToString("hh:mm:ss tt"), new Font("Times New Roman", 12, FontStyle.Regular), Brushes.Black, new PointF(410, y));
             y += 25;
-            var REDPEN = new System.Drawing.Pen(System.Drawing.Color.Gray);
-            REDPEN.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
-            e.Graphics.DrawLine(REDPEN, x_left, y, x_line, y);
-            REDPEN.Dispose();
+            var dotPen = new System.Drawing.Pen(System.Drawing.Color.Gray);
+            dotPen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
+            e.Graphics.DrawLine(dotPen, x_left, y, x_line, y);
+            dotPen.Dispose();
             y += 5;
             e.Graphics.DrawString("Copyright © Example Vendor", new Font("Times New Roman", 6, FontStyle.Regular), Brushes.Black, new PointF(380, y));
             y += 15;
@@ -142,7 +141,6 @@ namespace TeldeLia.Forms
         /// </summary>
         private void PrintSTDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
-            Graphics graphics = e.Graphics;
             StringFormat sf = new StringFormat();
             sf.Alignment = StringAlignment.Far;
             float x_right = 100f;
@@ -170,22 +168,21 @@ namespace TeldeLia.Forms
 
         private void PrintDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
-            Graphics graphics = e.Graphics;
             StringFormat sf = new StringFormat();
             sf.Alignment = StringAlignment.Far;
             float x_right = 405f;
             float y = 75;
-            var Data = new clsCompany().LoadFirst();
+            var company = new clsCompany().LoadFirst();
 
             float x_left, x_line;
-            if (Data.Logo != null)
+            if (company.Logo != null)
             {
-                using (MemoryStream ms = new MemoryStream(Data.Logo))
+                using (MemoryStream ms = new MemoryStream(company.Logo))
                 {
-                    Image imge = Image.FromStream(ms);
+                    Image image = Image.FromStream(ms);
                     Rectangle rct = new Rectangle(325, 0, 100, 100);
-                    e.Graphics.DrawImage(imge, rct);
-                    imge.Dispose();
+                    e.Graphics.DrawImage(image, rct);
+                    image.Dispose();
                 }
             }
 
@@ -242,24 +239,24 @@ namespace TeldeLia.Forms
             y += (25 * lines_count);
             e.Graphics.DrawLine(Pens.Black, x_left, y, x_line, y);
             y += 8;
-            e.Graphics.DrawString(Data.CompanyName, new Font("Times New Roman", 12, FontStyle.Regular), Brushes.Black, new PointF(x_right, y), sf);
+            e.Graphics.DrawString(company.CompanyName, new Font("Times New Roman", 12, FontStyle.Regular), Brushes.Black, new PointF(x_right, y), sf);
             y += 25;
-            e.Graphics.DrawString(Data.Address, new Font("Times New Roman", 12, FontStyle.Regular), Brushes.Black, new PointF(x_right, y), sf);
+            e.Graphics.DrawString(company.Address, new Font("Times New Roman", 12, FontStyle.Regular), Brushes.Black, new PointF(x_right, y), sf);
             y += 25;
             e.Graphics.DrawString("Tele:", new Font("Times New Roman", 12, FontStyle.Bold), Brushes.Black, new PointF(325, y));
-            e.Graphics.DrawString(Data.Phone, new Font("Times New Roman", 12, FontStyle.Regular), Brushes.Black, new PointF(385, y));
+            e.Graphics.DrawString(company.Phone, new Font("Times New Roman", 12, FontStyle.Regular), Brushes.Black, new PointF(385, y));
             y += 25;
             e.Graphics.DrawString("", new Font("Times New Roman", 12, FontStyle.Bold), Brushes.Black, new PointF(325, y));
-            e.Graphics.DrawString(Data.Web, new Font("Times New Roman", 12, FontStyle.Regular), Brushes.Black, new PointF(385, y));
+            e.Graphics.DrawString(company.Web, new Font("Times New Roman", 12, FontStyle.Regular), Brushes.Black, new PointF(385, y));
             y += 25;
             e.Graphics.DrawLine(Pens.Black, x_left, y, x_line, y);
             y += 5;
             e.Graphics.DrawString(DateTime.Now.ToString("hh:mm:ss tt"), new Font("Times New Roman", 12, FontStyle.Regular), Brushes.Black, new PointF(410, y));
             y += 25;
-            var REDPEN = new System.Drawing.Pen(System.Drawing.Color.Gray);
-            REDPEN.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
-            e.Graphics.DrawLine(REDPEN, x_left, y, x_line, y);
-            REDPEN.Dispose();
+            var dotPen = new System.Drawing.Pen(System.Drawing.Color.Gray);
+            dotPen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
+            e.Graphics.DrawLine(dotPen, x_left, y, x_line, y);
+            dotPen.Dispose();
             y += 5;
             e.Graphics.DrawString("Copyright © Example Vendor", new Font("Times New Roman", 6, FontStyle.Regular), Brushes.Black, new PointF(380, y));
             y += 15;
@@ -352,7 +349,7 @@ namespace TeldeLia.Forms
             {
                 var device = new clsDeviceReceipt().LoadById(clsDeviceReceipt.deviceReceiptId);
                 txtReceiptNo.Text = device.ReceiptNo.ToString();
-                txtEnter();
+                LoadReceipt();
                 if (device.JournalId == null) btnSave.Enabled = false;
                 else
                 {
@@ -366,7 +363,7 @@ namespace TeldeLia.Forms
                 txtCustPhone.Select();
             }
         }
-        private void txtEnter()
+        private void LoadReceipt()
         {
             // The phone box is locked while a stored receipt is loaded by number. A number with no
             // saved receipt, and form_load, enable it again.
@@ -418,8 +415,7 @@ namespace TeldeLia.Forms
                 txtDeposit.Text = deposit.ToString();
                 txtProblem.Text = device.Problem;
                 txtNotes.Text = device.Notes;
-                // The cast throws if the stored delivery date is null.
-                dtpDeliveryDate.Value = (DateTime)device.DeliveryDate;
+                dtpDeliveryDate.Value = device.DeliveryDate;
             }
             else
             {
@@ -451,7 +447,7 @@ namespace TeldeLia.Forms
                 .Select(r => (int)r.Cells["AccessoriesId"].Value)
                 .ToList();
             var v = new clsAccessories().Load_All().Where(s => !selectedIds.Contains(s.AccessoriesId))
-                .Select(s => new { s.AccessoriesId, s.AccessoriesName }).ToList(); ;
+                .Select(s => new { s.AccessoriesId, s.AccessoriesName }).ToList();
             cmbAccessories.DataSource = v;
             cmbAccessories.DisplayMember = "AccessoriesName";
             cmbAccessories.ValueMember = "AccessoriesId";
@@ -488,7 +484,7 @@ namespace TeldeLia.Forms
             }
             if (txt == txtReceiptNo)
             {
-                txtEnter();
+                LoadReceipt();
             }
         }
 
@@ -582,7 +578,7 @@ namespace TeldeLia.Forms
         {
             if (e.KeyCode == Keys.Return)
             {
-                txtEnter();
+                LoadReceipt();
             }
         }
         private void txtCustPhone_KeyDown(object sender, KeyEventArgs e)
@@ -687,7 +683,7 @@ namespace TeldeLia.Forms
             {
                 update = true;
             }
-            DateTime dR = dtpReceiptDate.Value;
+            DateTime receiptDate = dtpReceiptDate.Value;
             // The customer id comes from the phone and name as entered, so editing the name here
             // is saved with the receipt.
             int custId = new clsCustomer().Create_By(txtCustPhone.Text, txtCustName.Text);
@@ -697,19 +693,18 @@ namespace TeldeLia.Forms
             string secretNo = txtSecretNo.Text;
             DateTime deliveryDate = dtpDeliveryDate.Value;
             int deposit = int.Parse(txtDeposit.Text);
-            int total = (cost - deposit);
             //warranty
             DateTime? warranty_date = null;
             // A warranty date already on the stored receipt is passed back to Save so a re-save
             // keeps it. New receipts are saved with none.
             if (device != null && device.WarrantyDate != null)
             {
-                warranty_date = (DateTime)device.WarrantyDate;
+                warranty_date = device.WarrantyDate;
             }
             // Save is called with the receipt number, so a new number adds a record and an
             // existing number is written over. The returned id is used for the accessories and the
             // journal below.
-            int deviceReceiptId = new clsDeviceReceipt().Save(code, dR, custId, deviceTypeId, model, serialNo, secretNo, txtProblem.Text, txtNotes.Text, deliveryDate, 1, null, null, null, warranty_date, null, false);
+            int deviceReceiptId = new clsDeviceReceipt().Save(code, receiptDate, custId, deviceTypeId, model, serialNo, secretNo, txtProblem.Text, txtNotes.Text, deliveryDate, 1, null, null, null, warranty_date, null, false);
             //add device receipt accessories
             new clsDeviceReceiptAccessories().DeleteAllBy(deviceReceiptId);
             // Existing accessory rows for this receipt are deleted just before this, so the stored
@@ -744,10 +739,10 @@ namespace TeldeLia.Forms
                     // Code 7 the new code is "1-2-4-8"; with no children it is "1-2-4-1".
                     var account_parent = new clsAccount().Load_By_AccountCode(1, "1-2-4");
                     int code2 = 1;
-                    var last_account_id = new clsAccount().Load_Last_Before(1, account_parent.AccountId);
-                    if (last_account_id != null)
+                    var last_account = new clsAccount().Load_Last_Before(1, account_parent.AccountId);
+                    if (last_account != null)
                     {
-                        code2 = last_account_id.Code + 1;
+                        code2 = last_account.Code + 1;
                     }
                     accountId = new clsAccount().Create_By(1, account_parent.AccountId, account_parent.AccountCode + "-" + code2.ToString(), code2, customer.CustPhone + " - " + customer.CustName, 4, account_parent.NatureAccount, account_parent.PlaceDeportation, dtpReceiptDate.Value);
                     // The new account is stored on the customer, so later receipts for the same
@@ -755,7 +750,7 @@ namespace TeldeLia.Forms
                     new clsCustomer().EditAccountId(custId, accountId);
                 }
                 //Create New Journal For Receipt
-                int journalId = new clsJournal().Create_By(1, dR, "إيصال استلام رقم " + code.ToString(), deviceReceiptId);
+                int journalId = new clsJournal().Create_By(1, receiptDate, "إيصال استلام رقم " + code.ToString(), deviceReceiptId);
                 //1- debit : customer account->cost->+
                 //2- debit : customer account->deposit->-
 
