@@ -226,10 +226,10 @@ namespace TeldeLia.Forms
                 else
                 {
                     Account account1 = new clsAccount().Load_By_AccountId(1, (int)cmbAccountDebit.SelectedValue);
-                    Account account1_before = new clsAccount().Load_By_BeforeId(1, account1.AccountId);
+                    Account account1_child = new clsAccount().Load_By_BeforeId(1, account1.AccountId);
                     // Only accounts with no account beneath them may take amounts. Code "5-1" is
                     // the one exception allowed even when it has children.
-                    if (account1_before != null && account1.AccountCode != "5-1")
+                    if (account1_child != null && account1.AccountCode != "5-1")
                     {
                         MessageBox.Show("يوجد حساب تحته");
                         cmbAccountDebit.Select();
@@ -339,8 +339,8 @@ namespace TeldeLia.Forms
                 else
                 {
                     Account account1 = new clsAccount().Load_By_AccountId(1, (int)cmbAccountCredit.SelectedValue);
-                    Account account1_before = new clsAccount().Load_By_BeforeId(1, account1.AccountId);
-                    if (account1_before != null && account1.AccountCode != "5-1")
+                    Account account1_child = new clsAccount().Load_By_BeforeId(1, account1.AccountId);
+                    if (account1_child != null && account1.AccountCode != "5-1")
                     {
                         MessageBox.Show("يوجد حساب تحته");
                         cmbAccountCredit.Select();
@@ -510,9 +510,7 @@ namespace TeldeLia.Forms
 
                 Journal journal = new clsJournal().Load_By_Id(id);
 
-                int NO = journal.JournalNo;
-
-                DateTime dt = Session.Get_DateTimeNow();
+                int journalNo = journal.JournalNo;
 
                 foreach (DataGridViewRow row in dgvDebit.Rows)
                 {
@@ -527,7 +525,7 @@ namespace TeldeLia.Forms
                 // shown again.
                 form_load();
 
-                MessageBox.Show("تم تسجيل قيد رقم " + NO.ToString() + " بنجاح");
+                MessageBox.Show("تم تسجيل قيد رقم " + journalNo.ToString() + " بنجاح");
                 Close();
             }
         }
