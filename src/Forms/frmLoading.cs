@@ -414,7 +414,7 @@ namespace TeldeLia.Forms
                 new clsReturnType().Insert("استرجاع نهائي مع استرداد التكلفة");
             }
             #endregion
-            #region clsPrintersNames
+            #region clsPrintersName
             try
             {
                 progressBar1.Value += 1;
@@ -523,7 +523,7 @@ namespace TeldeLia.Forms
             }
             catch { }
             #endregion
-            #region clsJournalDebits
+            #region clsJournalDebit
             try
             {
                 progressBar1.Value += 1;
