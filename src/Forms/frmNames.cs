@@ -186,8 +186,8 @@ namespace TeldeLia.Forms
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            var t = MessageBox.Show("هل أنت متأكد من عملية الحذف", "! حذف", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-            if (t == DialogResult.Yes)
+            var answer = MessageBox.Show("هل أنت متأكد من عملية الحذف", "! حذف", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            if (answer == DialogResult.Yes)
             {
                 try
                 {
